@@ -92,11 +92,17 @@ namespace IPChgangeInformer
         }
 
         /// <summary>
-        /// Escriu una línia al log
+        /// Escriu una línia amb la data i l'hora al log, i amb Debug també al fitxer del directori log
         /// </summary>
         private void escriuLog(string missatge)
         {
-            txtLog.AppendText(missatge + Environment.NewLine);
+            string linia = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + missatge + Environment.NewLine;
+            txtLog.AppendText(linia);
+            if (chkDebug.Checked)
+            {
+                Directory.CreateDirectory("log");
+                File.AppendAllText(Path.Combine("log", "ipChangeInformer.log"), linia);
+            }
         }
 
         private void cboIdioma_SelectedIndexChanged(object sender, EventArgs e)
@@ -116,12 +122,28 @@ namespace IPChgangeInformer
             else escriuLog(textes.errEscribintFitxer);
         }
 
+        /// <summary>
+        /// Carrega la configuració desada, comprova la IP i la torna a comprovar cada interval de minuts
+        /// </summary>
         private void btoIniciar_Click(object sender, EventArgs e)
         {
+            try
+            {
+                parametres.getParametres();
+                temporitzador.Interval = int.Parse(parametres.getInterval()) * 60000;
+            }
+            catch (Exception)
+            {
+                escriuLog(textes.errCarregantConfig);
+                return;
+            }
+            temporitzador_Tick(sender, e);
+            temporitzador.Start();
         }
 
         private void btoFinalitzar_Click(object sender, EventArgs e)
         {
+            temporitzador.Stop();
         }
 
         private void btoMinimitzar_Click(object sender, EventArgs e)
@@ -142,8 +164,28 @@ namespace IPChgangeInformer
             Close();
         }
 
+        /// <summary>
+        /// Recupera la IP pública i l'envia per correu si ha canviat
+        /// </summary>
         private void temporitzador_Tick(object sender, EventArgs e)
         {
+            try
+            {
+                escriuLog(textes.lblURL + " " + parametres.getURL());
+                string IP = new IPPublica().recuperaIP(parametres.getURL()).Trim();
+                if (!IP.Equals(txtIP.Text))
+                {
+                    txtIP.Text = IP;
+                    escriuLog(textes.lblIPActual + " " + IP);
+                    new Mail().sendEmail(parametres.geteMail(), parametres.getfrom(), IP, parametres.getservidorCorreu(), parametres.getusuari(),
+                        new Encriptacio().Decrypt(parametres.getpassword()), bool.Parse(parametres.getSSL()), int.Parse(parametres.getPort()));
+                    escriuLog(textes.lblAdreca + " " + parametres.geteMail());
+                }
+            }
+            catch (Exception ex)
+            {
+                escriuLog(textes.errIniciantAplicacio + ": " + ex.Message);
+            }
         }
     }
 }

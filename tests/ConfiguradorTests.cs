@@ -1,5 +1,10 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using netDumbster.smtp;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -132,6 +137,100 @@ namespace IPChgangeInformer
             Configurador formulari = Obre();
             formulari.btoTancar.PerformClick();
             Assert.True(formulari.IsDisposed);
+        }
+
+        // La IP que respon el servei de prova
+        private string IP;
+
+        private static int PortLliure()
+        {
+            TcpListener lliure = new TcpListener(IPAddress.Loopback, 0);
+            lliure.Start();
+            int port = ((IPEndPoint)lliure.LocalEndpoint).Port;
+            lliure.Stop();
+            return port;
+        }
+
+        private HttpListener ServeiIP(int port)
+        {
+            HttpListener http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            http.Start();
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context = http.GetContext();
+                    byte[] resposta = Encoding.ASCII.GetBytes(IP + "\n");
+                    context.Response.OutputStream.Write(resposta, 0, resposta.Length);
+                    context.Response.Close();
+                }
+            });
+            return http;
+        }
+
+        private static Configurador Desa(int portIP, int portSMTP)
+        {
+            Configurador formulari = Obre();
+            formulari.txtAdreca.Text = "desti@example.org";
+            formulari.txtRemitent.Text = "origen@example.org";
+            formulari.txtSMTP.Text = "127.0.0.1";
+            formulari.txtPort.Text = portSMTP.ToString();
+            formulari.txtURL.Text = "http://127.0.0.1:" + portIP + "/ip.php";
+            formulari.btoAcceptar.PerformClick();
+            return formulari;
+        }
+
+        [Fact]
+        public void IniciarEnviaLaIPQuanCanviaIFinalitzarAtura()
+        {
+            int portIP = PortLliure();
+            using (SimpleSmtpServer smtp = SimpleSmtpServer.Start(PortLliure()))
+            using (ServeiIP(portIP))
+            {
+                Configurador formulari = Desa(portIP, smtp.Configuration.Port);
+                IP = "203.0.113.7";
+                formulari.btoIniciar.PerformClick();
+                Assert.True(formulari.temporitzador.Enabled);
+                Assert.Equal("203.0.113.7", formulari.txtIP.Text);
+                Assert.Equal(1, smtp.ReceivedEmailCount);
+                Assert.Equal("desti@example.org", smtp.ReceivedEmail[0].ToAddresses[0].Address);
+                Assert.Contains("203.0.113.7", smtp.ReceivedEmail[0].MessageParts[0].BodyData);
+
+                formulari.btoIniciar.PerformClick();
+                Assert.Equal(1, smtp.ReceivedEmailCount);
+
+                IP = "203.0.113.8";
+                formulari.btoIniciar.PerformClick();
+                Assert.Equal(2, smtp.ReceivedEmailCount);
+                Assert.Contains("203.0.113.8", formulari.txtLog.Text);
+
+                formulari.btoFinalitzar.PerformClick();
+                Assert.False(formulari.temporitzador.Enabled);
+            }
+        }
+
+        [Fact]
+        public void IniciarAmbElServeiInaccessibleEscriuErrorINoEnvia()
+        {
+            using (SimpleSmtpServer smtp = SimpleSmtpServer.Start(PortLliure()))
+            {
+                Configurador formulari = Desa(PortLliure(), smtp.Configuration.Port);
+                formulari.chkDebug.Checked = true;
+                formulari.btoIniciar.PerformClick();
+                Assert.Contains(textes.errIniciantAplicacio, formulari.txtLog.Text);
+                Assert.Equal(0, smtp.ReceivedEmailCount);
+                Assert.Contains(textes.errIniciantAplicacio, File.ReadAllText(Path.Combine("log", "ipChangeInformer.log")));
+            }
+        }
+
+        [Fact]
+        public void IniciarSenseConfiguracioNoComenca()
+        {
+            Configurador formulari = Obre();
+            formulari.btoIniciar.PerformClick();
+            Assert.Contains(textes.errCarregantConfig, formulari.txtLog.Text);
+            Assert.False(formulari.temporitzador.Enabled);
         }
     }
 }
