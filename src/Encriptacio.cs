@@ -62,7 +62,7 @@ namespace IPChgangeInformer
         public string Encrypt(string originalStr)
         {
             // Convert the original string to a byte array
-            byte[] originalStrAsBytes = Encoding.ASCII.GetBytes(originalStr);
+            byte[] originalStrAsBytes = Encoding.UTF8.GetBytes(originalStr);
             // Create array which will hold the encrypted bytes
             byte[] originalBytes = new byte[0];
 
@@ -153,11 +153,11 @@ namespace IPChgangeInformer
                 throw new System.NullReferenceException("savedKey and savedIV must be non-null.");
             }
 
-            // Convert the ASCII bytes back into a native string
-            string decryptedStr = Encoding.ASCII.GetString(decryptedBytes, 0, bytesRead);
+            // Convert the UTF-8 bytes back into a native string
+            string decryptedStr = Encoding.UTF8.GetString(decryptedBytes, 0, bytesRead);
 
-            // Return the Trimmed string
-            return decryptedStr.Trim();
+            // Return the string
+            return decryptedStr;
         }
 
         #endregion
