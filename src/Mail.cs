@@ -15,31 +15,35 @@ namespace IPChgangeInformer
         {
             try
             {
-                MailMessage mailMessage = new MailMessage();
-                mailMessage.From = new MailAddress(from);
-                mailMessage.To.Add(new MailAddress(to));
-                mailMessage.Subject = "ipChangeInformer";
-                mailMessage.Body = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss")+System.Environment.NewLine + "ipChangeInformer: IP:" +  IP;
-                mailMessage.Sender = new MailAddress(from);
-                mailMessage.ReplyTo = new MailAddress(from);
+                using (MailMessage mailMessage = new MailMessage())
+                {
+                    mailMessage.From = new MailAddress(from);
+                    mailMessage.To.Add(new MailAddress(to));
+                    mailMessage.Subject = "ipChangeInformer";
+                    mailMessage.Body = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss")+System.Environment.NewLine + "ipChangeInformer: IP:" +  IP;
+                    mailMessage.Sender = new MailAddress(from);
+                    mailMessage.ReplyTo = new MailAddress(from);
 
-                mailMessage.IsBodyHtml = true;
-                mailMessage.BodyEncoding = System.Text.Encoding.UTF8;
-                mailMessage.Priority = MailPriority.Normal;
+                    mailMessage.IsBodyHtml = false;
+                    mailMessage.BodyEncoding = System.Text.Encoding.UTF8;
+                    mailMessage.Priority = MailPriority.Normal;
 
-                SmtpClient smtpClient = new SmtpClient();
-                NetworkCredential basicCredential = new NetworkCredential();
+                    using (SmtpClient smtpClient = new SmtpClient())
+                    {
+                        NetworkCredential basicCredential = new NetworkCredential();
 
-                if (usuari != "") basicCredential.UserName = usuari;
-                if (password != "") basicCredential.Password = password;
+                        if (usuari != "") basicCredential.UserName = usuari;
+                        if (password != "") basicCredential.Password = password;
 
-                smtpClient.Credentials = basicCredential;
-                smtpClient.Timeout = 3000000;
-                if (port > 0) smtpClient.Port = port;
-                smtpClient.Host = smtpServer;
-                smtpClient.EnableSsl = SSL;
+                        smtpClient.Credentials = basicCredential;
+                        smtpClient.Timeout = 3000000;
+                        if (port > 0) smtpClient.Port = port;
+                        smtpClient.Host = smtpServer;
+                        smtpClient.EnableSsl = SSL;
 
-                smtpClient.Send(mailMessage);
+                        smtpClient.Send(mailMessage);
+                    }
+                }
 
             }
             catch (Exception ex)
