@@ -64,7 +64,7 @@ namespace IPChgangeInformer
             // Convert the original string to a byte array
             byte[] originalStrAsBytes = Encoding.UTF8.GetBytes(originalStr);
             // Create array which will hold the encrypted bytes
-            byte[] originalBytes = new byte[0];
+            byte[] encryptedBytes = new byte[0];
 
             // First, let's write the encrypted text to a memory stream
             MemoryStream encryptedStream = new MemoryStream(originalStrAsBytes.Length);
@@ -91,7 +91,7 @@ namespace IPChgangeInformer
                 cryptStream.FlushFinalBlock();
 
                 // After encrypting, we'll close the streams which will flush their contents into the encryptedStream
-                originalBytes = encryptedStream.ToArray();
+                encryptedBytes = encryptedStream.ToArray();
                 encryptedStream.Close();
                 cryptStream.Close();
                 rdTransform.Dispose();
@@ -103,7 +103,7 @@ namespace IPChgangeInformer
             }
 
             // Encode the bytes to Base64
-            string encryptedStr = Convert.ToBase64String(originalBytes);
+            string encryptedStr = Convert.ToBase64String(encryptedBytes);
 
             // Return the Base64 encoded string.
             return encryptedStr;
