@@ -80,7 +80,7 @@ namespace IPChgangeInformer
             try
             {   
                 Encriptacio enc = new Encriptacio();
-                string txtContrasenya = enc.Encrypt(formulari.txtContrasenya.Text);
+                string contrasenyaEncriptada = enc.Encrypt(formulari.txtContrasenya.Text);
 
 
 
@@ -99,7 +99,7 @@ namespace IPChgangeInformer
                textWriter.WriteElementString("eMail", formulari.txtAdreca.Text);
                textWriter.WriteElementString("servidorCorreu", formulari.txtSMTP.Text);
                textWriter.WriteElementString("usuari", formulari.txtUsuari.Text);
-               textWriter.WriteElementString("password", txtContrasenya);
+               textWriter.WriteElementString("password", contrasenyaEncriptada);
                textWriter.WriteElementString("from", formulari.txtRemitent.Text);
                textWriter.WriteElementString("tipusSMTP", formulari.cboTipusServidor.Text);
                textWriter.WriteElementString("port", formulari.txtPort.Text);
