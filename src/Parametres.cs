@@ -38,7 +38,6 @@ namespace IPChgangeInformer
                 XmlNodeList elemList = ((XmlElement)elemList1[0]).GetElementsByTagName("correu"); 
                 foreach (XmlElement nodeCorreu in elemList)
                 {
-                    int i = 0;
                     XmlNodeList eMailNode = nodeCorreu.GetElementsByTagName("eMail");
                     XmlNodeList servidorCorreuNode = nodeCorreu.GetElementsByTagName("servidorCorreu");
                     XmlNodeList usuariNode = nodeCorreu.GetElementsByTagName("usuari");
@@ -51,17 +50,17 @@ namespace IPChgangeInformer
                     XmlNodeList URLNode = nodeCorreu.GetElementsByTagName("URL");
                     XmlNodeList idiomaNode = nodeCorreu.GetElementsByTagName("idioma");
                     
-                    eMail = eMailNode[i].InnerText;
-                    servidorCorreu = servidorCorreuNode[i].InnerText;
-                    usuari = usuariNode[i].InnerText;
-                    password = passwordNode[i].InnerText;
-                    from = fromNode[i].InnerText;
-                    tipusSMTP = tipusSMTPNode[i].InnerText;
-                    port = portNode[i].InnerText;
-                    SSL = SSLNode[i].InnerText;
-                    interval = intervalNode[i].InnerText;
-                    URL = URLNode[i].InnerText;
-                    idioma = idiomaNode[i].InnerText;
+                    eMail = eMailNode[0].InnerText;
+                    servidorCorreu = servidorCorreuNode[0].InnerText;
+                    usuari = usuariNode[0].InnerText;
+                    password = passwordNode[0].InnerText;
+                    from = fromNode[0].InnerText;
+                    tipusSMTP = tipusSMTPNode[0].InnerText;
+                    port = portNode[0].InnerText;
+                    SSL = SSLNode[0].InnerText;
+                    interval = intervalNode[0].InnerText;
+                    URL = URLNode[0].InnerText;
+                    idioma = idiomaNode[0].InnerText;
                     
                 }
             }
